@@ -579,7 +579,7 @@ namespace SolvoRio.SyriTia.Import
         {
             bool bValidate = true;
             try { 
-
+                RecordChecking(dr);
             } catch { System.Windows.Forms.MessageBox.Show("There's an error while saving, please try again later!", "Save", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand); }
             return bValidate;
 
@@ -611,6 +611,14 @@ namespace SolvoRio.SyriTia.Import
         private bool UpdateGatePass(DataRow dr)
         {
             bool bValidate = true;
+            string K1No = dr["CustomK1No"].ToString().Trim().Replace("'", "''");
+            string SCN = dr["scn"].ToString().Trim().Replace("'", "''");
+            string RefNo = dr["refno"].ToString().Trim().Replace("'", "''");
+            string ContNo = dr["containerno"].ToString().Trim().Replace("'", "''");
+
+            string strSql_GatePass = " Update gatepass Set CustomNo = '" + K1No + "'  where scn ='" + SCN + "' and BookRefNo = '" + RefNo + "' and  containerno = '" + ContNo + "'";
+
+            TableDBAccess.DBExecuteNonQuery(strSql_GatePass);
             return bValidate;
         }
 
