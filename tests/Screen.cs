@@ -15,14 +15,7 @@ namespace SolvoRio.SyriTia.Import.Tests
     {
         public static string NewScn() => "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
-        public static void Execute(string sql)
-        {
-            using (MySqlConnection connection = new MySqlConnection(ConfigurationManager.ConnectionStrings["SYRITIA_DB"].ConnectionString))
-            {
-                connection.Open();
-                new MySqlCommand(sql, connection).ExecuteNonQuery();
-            }
-        }
+        public static void Execute(string sql) => Value(sql);
 
         public static object Value(string sql)
         {
