@@ -25,7 +25,8 @@ namespace SolvoRio.SyriTia.Import.Tests
                 ('{scn}', 'EXP', '{agent}', 'S', 'EXP', '2026-12-10 09:15')");
             Execute($@"INSERT INTO CoprarItem (scn, refno, containerno, cont_size, cont_status, cont_type, gross_weight, gross_weight_unit) VALUES
                 ('{scn}', 'SUB', 'SUBU0000001', '40', 'F', '{agent}', 22500, 'KGM'), ('{scn}', 'SUB', 'SUBU0000002', '20', 'E', 'GP', 2100, 'KGM'),
-                ('{scn}', 'PEN', 'PENU0000001', '20', 'E', 'GP', 2000, 'KGM'), ('{scn}', 'EXP', 'EXPU0000001', '20', 'E', 'GP', 2000, 'KGM')");
+                ('{scn}', 'PEN', 'PENU0000001', '20', 'E', 'GP', 2000, 'KGM'), ('{scn}', 'PEN', 'PENU0000002', '20', 'F', 'GP', 9000, 'KGM'),
+                ('{scn}', 'EXP', 'EXPU0000001', '20', 'E', 'GP', 2000, 'KGM')");
             return OpenCall();
         }
 
@@ -60,14 +61,14 @@ namespace SolvoRio.SyriTia.Import.Tests
         public void Pending_grid_lists_the_calls_unsubmitted_import_containers()
         {
             DischargeDetailFrm form = OpenCallWithItems();
-            Assert.Equal(new[] { "PENU0000001" }, Rows(Grid(form, "gridPendingList")).Select(row => row["Container No"]));
+            Assert.Equal(new[] { "PENU0000001", "PENU0000002" }, Rows(Grid(form, "gridPendingList")).Select(row => row["Container No"]).OrderBy(no => no));
         }
 
         [Fact]
         public void Summary_counts_import_containers_by_size_and_status()
         {
             DischargeDetailFrm form = OpenCallWithItems();
-            Assert.Equal(new[] { "20 E 2", "40 F 1" }, Rows(Grid(form, "gridSumListing")).Select(row => $"{row["Size"]} {row["Status"]} {row["Total"]}"));
+            Assert.Equal(new[] { "20 E 2", "20 F 1", "40 F 1" }, Rows(Grid(form, "gridSumListing")).Select(row => $"{row["Size"]} {row["Status"]} {row["Total"]}").OrderBy(row => row));
         }
 
         [Fact]
@@ -76,7 +77,7 @@ namespace SolvoRio.SyriTia.Import.Tests
             DischargeDetailFrm form = OpenCallWithItems();
             var submitted = Rows(Grid(form, "gridDex")).Single(row => row["Container No"] == "SUBU0000001");
             Assert.Equal(new[] { $"Agent {scn}", $"Type {scn}" }, new[] { submitted["Agent"], submitted["Type"] });
-            Assert.Equal($"Agent {scn}", Rows(Grid(form, "gridPendingList")).Single()["Agent"]);
+            Assert.Equal($"Agent {scn}", Rows(Grid(form, "gridPendingList")).First()["Agent"]);
         }
 
         [Fact]

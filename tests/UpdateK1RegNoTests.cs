@@ -95,9 +95,27 @@ namespace SolvoRio.SyriTia.Import.Tests
         [Fact]
         public void Save_with_no_K1_number_typed_writes_nothing()
         {
+            // Before any Filter, and after it with nothing typed.
+            Assert.Empty(Click(Find<Button>(Open(new UpdateK1RegNo_Form()), "SaveSCNButton")));
             UpdateK1RegNo_Form form = OpenWithItems();
             Assert.Empty(Click(Find<Button>(form, "SaveSCNButton")));
             Assert.Equal(0L, Value($"SELECT COUNT(CustomK1No) FROM ImportItem WHERE scn = '{scn}'"));
+        }
+
+        [Fact]
+        public void Save_that_fails_on_the_gate_pass_reports_the_error_not_success()
+        {
+            UpdateK1RegNo_Form form = OpenWithItems();
+            Type(Grid(form, "dbGridSCN"), "AAAU0000002", "k1-second");
+            Execute("RENAME TABLE gatepass TO gatepass_down");
+            try
+            {
+                Assert.Equal(new[] { "ERROR", "Save" }, Click(Find<Button>(form, "SaveSCNButton")).Select(dialog => dialog.Text));
+            }
+            finally
+            {
+                Execute("RENAME TABLE gatepass_down TO gatepass");
+            }
         }
 
         [Fact]

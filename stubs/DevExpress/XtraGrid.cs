@@ -154,8 +154,11 @@ namespace DevExpress.XtraGrid
             if (source != null)
             {
                 IList list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(source.QueryableSource.ElementType));
-                foreach (object row in source.QueryableSource)
-                    list.Add(row);
+                // Server mode fetches each row by its key: rows that share a key all show the first of them.
+                List<object> all = source.QueryableSource.Cast<object>().ToList();
+                Func<object, string> key = row => string.Join(";", source.KeyExpression.Split(';').Select(name => row.GetType().GetProperty(name).GetValue(row, null)));
+                foreach (object row in all)
+                    list.Add(all.First(other => key(other) == key(row)));
                 rows = list;
             }
             grid.Columns.Clear();

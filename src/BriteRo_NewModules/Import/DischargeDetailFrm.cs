@@ -88,7 +88,7 @@ namespace SolvoRio.SyriTia.Import
                             };
 
             linqServerModeSource1.QueryableSource = container;
-            linqServerModeSource1.KeyExpression = "scn";
+            linqServerModeSource1.KeyExpression = "scn;refno;containerno";
             gridDex.DataSource = linqServerModeSource1;
 
             var container2 = from row in db.CoprarItems
@@ -125,7 +125,7 @@ namespace SolvoRio.SyriTia.Import
                              };
 
             linqPreforecast.QueryableSource = container2;
-            linqPreforecast.KeyExpression = "scn";
+            linqPreforecast.KeyExpression = "scn;refno;containerno";
             gridPendingList.DataSource = linqPreforecast;
         }
         #endregion

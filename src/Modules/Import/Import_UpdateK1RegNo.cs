@@ -459,7 +459,7 @@ namespace SolvoRio.SyriTia.Import
             DataTable dtForm;
             string SCN;
 
-            dtForm = new DataTable();
+            dtForm = new DataTable("ImportItem");
             if (LookUpAccountNo.EditValue == null)
             {
                 SCN = "";
@@ -580,7 +580,7 @@ namespace SolvoRio.SyriTia.Import
             bool bValidate = true;
             try { 
                 RecordChecking(dr);
-            } catch { System.Windows.Forms.MessageBox.Show("There's an error while saving, please try again later!", "Save", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand); }
+            } catch { bValidate = false; System.Windows.Forms.MessageBox.Show("There's an error while saving, please try again later!", "Save", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand); }
             return bValidate;
 
             
@@ -604,7 +604,7 @@ namespace SolvoRio.SyriTia.Import
                     return bMatch;
             }
             catch (Exception ex)
-            { System.Windows.Forms.MessageBox.Show(ex.Message, "ERROR"); }
+            { System.Windows.Forms.MessageBox.Show(ex.Message, "ERROR"); throw; }
             return bMatch;
         }
 

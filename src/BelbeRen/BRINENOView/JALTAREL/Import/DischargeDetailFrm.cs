@@ -64,7 +64,7 @@ namespace SolvoRio.SyriTia.Import
 
 
                 linqServerModeSource2.QueryableSource = import_coprarsumm;
-                linqServerModeSource2.KeyExpression = "CONT_SIZE";
+                linqServerModeSource2.KeyExpression = "CONT_SIZE;CONT_STATUS";
                 gridSumListing.DataSource = linqServerModeSource2;
             }
             catch (Exception err)
