@@ -155,10 +155,14 @@ namespace DevExpress.XtraGrid
             {
                 IList list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(source.QueryableSource.ElementType));
                 // Server mode fetches each row by its key: rows that share a key all show the first of them.
-                List<object> all = source.QueryableSource.Cast<object>().ToList();
-                Func<object, string> key = row => string.Join(";", source.KeyExpression.Split(';').Select(name => row.GetType().GetProperty(name).GetValue(row, null)));
-                foreach (object row in all)
-                    list.Add(all.First(other => key(other) == key(row)));
+                Dictionary<string, object> firstByKey = new Dictionary<string, object>();
+                foreach (object row in source.QueryableSource)
+                {
+                    string key = string.Join(";", source.KeyExpression.Split(';').Select(name => row.GetType().GetProperty(name).GetValue(row, null)));
+                    if (!firstByKey.ContainsKey(key))
+                        firstByKey[key] = row;
+                    list.Add(firstByKey[key]);
+                }
                 rows = list;
             }
             grid.Columns.Clear();
