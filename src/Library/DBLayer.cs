@@ -63,10 +63,7 @@ namespace SolvoRio.Library.DBLayer
             }
         }
     }
-}
 
-namespace SolvoRio.Library_DBLayer
-{
     public static class RA_DBColumn<T>
     {
         // The column's value, or defaultValue when it is null.
@@ -82,7 +79,7 @@ namespace SolvoRio.Library_DBLayer
     }
 }
 
-namespace SolvoRio.Library_Resources
+namespace SolvoRio.Library.Resources
 {
     public enum Editable { Enable, Disable }
 
@@ -97,4 +94,3 @@ namespace SolvoRio.Library_Resources
 }
 
 namespace SolvoRio.Library.UI { }
-namespace SolvoRio.Library.Resources { }

@@ -9,8 +9,8 @@ using System.Linq.Expressions;
 using SolvoRio.SyriTia.Import_BaseClass;
 using SolvoRio.SyriTia.Maintenance_BaseClass;
 using SolvoRio.SyriTia.RefTable_ApplClass;
-using SolvoRio.Library_Resources;
-using SolvoRio.Library_DBLayer;
+using SolvoRio.Library.Resources;
+using SolvoRio.Library.DBLayer;
 using SolvoRio.SyriTia.Utilities;
 
 namespace SolvoRio.SyriTia.Import
