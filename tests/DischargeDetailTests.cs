@@ -50,7 +50,7 @@ namespace SolvoRio.SyriTia.Import.Tests
         public void Submitted_grid_lists_the_calls_submitted_import_containers()
         {
             DischargeDetailFrm form = OpenCallWithItems();
-            var rows = Rows(Grid(form, "gridDex"));
+            var rows = Rows(Grid(form, "gridSubmittedList"));
             Assert.Equal(new[] { "SUBU0000001", "SUBU0000002" }, rows.Select(row => row["Container No"]).OrderBy(no => no));
             var row40 = rows.Single(row => row["Container No"] == "SUBU0000001");
             Assert.Equal(new[] { "40", "F", "22500.000 KGM" }, new[] { row40["Size"], row40["Status"], row40["Gross Weight"] });
@@ -75,7 +75,7 @@ namespace SolvoRio.SyriTia.Import.Tests
         public void Agent_and_type_codes_show_as_their_names()
         {
             DischargeDetailFrm form = OpenCallWithItems();
-            var submitted = Rows(Grid(form, "gridDex")).Single(row => row["Container No"] == "SUBU0000001");
+            var submitted = Rows(Grid(form, "gridSubmittedList")).Single(row => row["Container No"] == "SUBU0000001");
             Assert.Equal(new[] { $"Agent {scn}", $"Type {scn}" }, new[] { submitted["Agent"], submitted["Type"] });
             Assert.Equal($"Agent {scn}", Rows(Grid(form, "gridPendingList")).First()["Agent"]);
         }
@@ -84,7 +84,7 @@ namespace SolvoRio.SyriTia.Import.Tests
         public void A_call_with_no_items_shows_empty_grids()
         {
             DischargeDetailFrm form = OpenCall();
-            Assert.All(new[] { "gridDex", "gridPendingList", "gridSumListing" }, name => Assert.Empty(Rows(Grid(form, name))));
+            Assert.All(new[] { "gridSubmittedList", "gridPendingList", "gridSumListing" }, name => Assert.Empty(Rows(Grid(form, name))));
         }
 
         [Fact]

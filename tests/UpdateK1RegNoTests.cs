@@ -18,12 +18,12 @@ namespace SolvoRio.SyriTia.Import.Tests
                 ('{scn}', 'R2', 'AAAU0000003', 'A03', 'F', 'GP', '20', 18)");
             Execute($"INSERT INTO gatepass (scn, BookRefNo, containerno) VALUES ('{scn}', 'R1', 'AAAU0000001')");
             UpdateK1RegNo_Form form = Open(new UpdateK1RegNo_Form());
-            Find<ButtonEdit>(form, "LookUpAccountNo").EditValue = scn;
+            Find<ButtonEdit>(form, "LookUpSCN").EditValue = scn;
             Click(Find<Button>(form, "btnFilter"));
             return form;
         }
 
-        static Button LookUpButton(Form form) => Find<ButtonEdit>(form, "LookUpAccountNo").Controls.OfType<Button>().Single();
+        static Button LookUpButton(Form form) => Find<ButtonEdit>(form, "LookUpSCN").Controls.OfType<Button>().Single();
 
         [Fact]
         public void Opening_lists_the_ship_calls_in_the_look_up()
@@ -52,7 +52,7 @@ namespace SolvoRio.SyriTia.Import.Tests
                 Find<Button>(dialog, "btnOK").PerformClick();
                 Assert.True(((LookUpFrm)dialog).bSelected);
             });
-            Assert.Equal(new[] { scn, "MV PICKED", "V7" }, new[] { "LookUpAccountNo", "hdrVessel", "hdrVoyage" }.Select(name => Find<TextEdit>(form, name).Text));
+            Assert.Equal(new[] { scn, "MV PICKED", "V7" }, new[] { "LookUpSCN", "hdrVessel", "hdrVoyage" }.Select(name => Find<TextEdit>(form, name).Text));
             Assert.Equal(new System.DateTime(2026, 12, 11, 8, 0, 0).ToString(), Find<TextEdit>(form, "hdrETA").Text);
             Assert.Equal(new System.DateTime(2026, 12, 12, 18, 0, 0).ToString(), Find<TextEdit>(form, "hdrETD").Text);
         }
@@ -69,7 +69,7 @@ namespace SolvoRio.SyriTia.Import.Tests
 
             string other = NewScn();
             Execute($"INSERT INTO ImportItem (scn, containerno) VALUES ('{other}', 'BBBU0000001')");
-            Find<ButtonEdit>(form, "LookUpAccountNo").EditValue = other;
+            Find<ButtonEdit>(form, "LookUpSCN").EditValue = other;
             Click(Find<Button>(form, "btnFilter"));
             Assert.Equal(new[] { "BBBU0000001" }, Rows(grid).Select(row => row["Container No"]));
         }

@@ -37,7 +37,7 @@ namespace SolvoRio.SyriTia.Import
             this.labelOpenDate = new DevExpress.XtraEditors.LabelControl();
             this.txtClosingDate = new DevExpress.XtraEditors.TextEdit();
             this.labelClosingDate = new DevExpress.XtraEditors.LabelControl();
-            this.gridDex = new DevExpress.XtraGrid.GridControl();
+            this.gridSubmittedList = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colContainerNo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAgent = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -73,7 +73,7 @@ namespace SolvoRio.SyriTia.Import
             this.linqPreforecast = new DevExpress.Data.Linq.LinqServerModeSource();
             this.linqServerModeSource2 = new DevExpress.Data.Linq.LinqServerModeSource();
             this.btnExit = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this.gridDex)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridSubmittedList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridPendingList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
@@ -160,19 +160,19 @@ namespace SolvoRio.SyriTia.Import
             this.txtClosingDate.Size = new System.Drawing.Size(120, 20);
             this.txtClosingDate.TabIndex = 5;
             // 
-            // gridDex
+            // gridSubmittedList
             // 
-            this.gridDex.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-            this.gridDex.Location = new System.Drawing.Point(12, 72);
-            this.gridDex.MainView = this.gridView1;
-            this.gridDex.Name = "gridDex";
-            this.gridDex.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.gridSubmittedList.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+            this.gridSubmittedList.Location = new System.Drawing.Point(12, 72);
+            this.gridSubmittedList.MainView = this.gridView1;
+            this.gridSubmittedList.Name = "gridSubmittedList";
+            this.gridSubmittedList.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemLookUpSA,
             this.repositoryItemLookUpContType,
             this.repositoryItemLookUpPort});
-            this.gridDex.Size = new System.Drawing.Size(976, 250);
-            this.gridDex.TabIndex = 6;
-            this.gridDex.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridSubmittedList.Size = new System.Drawing.Size(976, 250);
+            this.gridSubmittedList.TabIndex = 6;
+            this.gridSubmittedList.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView1});
             // 
             // gridView1
@@ -191,7 +191,7 @@ namespace SolvoRio.SyriTia.Import
             this.colUNNo,
             this.colDGRemark,
             this.colSubmittedDate});
-            this.gridView1.GridControl = this.gridDex;
+            this.gridView1.GridControl = this.gridSubmittedList;
             this.gridView1.Name = "gridView1";
             this.gridView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseDown);
             // 
@@ -439,14 +439,14 @@ namespace SolvoRio.SyriTia.Import
             this.Controls.Add(this.txtOpenDate);
             this.Controls.Add(this.labelClosingDate);
             this.Controls.Add(this.txtClosingDate);
-            this.Controls.Add(this.gridDex);
+            this.Controls.Add(this.gridSubmittedList);
             this.Controls.Add(this.gridPendingList);
             this.Controls.Add(this.gridSumListing);
             this.Controls.Add(this.btnExit);
             this.Name = "DischargeDetailFrm";
             this.Text = "Discharge Detail";
             this.Load += new System.EventHandler(this.DischargeDetailFrm_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.gridDex)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridSubmittedList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridPendingList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
@@ -468,7 +468,7 @@ namespace SolvoRio.SyriTia.Import
         private DevExpress.XtraEditors.LabelControl labelOpenDate;
         private DevExpress.XtraEditors.TextEdit txtClosingDate;
         private DevExpress.XtraEditors.LabelControl labelClosingDate;
-        private DevExpress.XtraGrid.GridControl gridDex;
+        private DevExpress.XtraGrid.GridControl gridSubmittedList;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.Columns.GridColumn colContainerNo;
         private DevExpress.XtraGrid.Columns.GridColumn colAgent;

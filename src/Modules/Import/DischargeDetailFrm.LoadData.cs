@@ -89,7 +89,7 @@ namespace SolvoRio.SyriTia.Import
 
             linqServerModeSource1.QueryableSource = container;
             linqServerModeSource1.KeyExpression = "scn;refno;containerno";
-            gridDex.DataSource = linqServerModeSource1;
+            gridSubmittedList.DataSource = linqServerModeSource1;
 
             var container2 = from row in db.CoprarItems
                              join hdr in db.Web_CoprarHdrs on new { row.scn, row.refno } equals new { hdr.scn, hdr.refno }

@@ -56,7 +56,7 @@ namespace SolvoRio.SyriTia.Import
         private DevExpress.XtraEditors.TextEdit hdrETA;
         private DevExpress.XtraEditors.LabelControl labelControl5;
         private DevExpress.XtraEditors.LabelControl labelControl7;
-        private DevExpress.XtraEditors.ButtonEdit LookUpAccountNo;
+        private DevExpress.XtraEditors.ButtonEdit LookUpSCN;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit TxtK1No_input;
 
 
@@ -92,7 +92,7 @@ namespace SolvoRio.SyriTia.Import
             this.hdrVoyage = new DevExpress.XtraEditors.TextEdit();
             this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
             this.btnFilter = new DevExpress.XtraEditors.SimpleButton();
-            this.LookUpAccountNo = new DevExpress.XtraEditors.ButtonEdit();
+            this.LookUpSCN = new DevExpress.XtraEditors.ButtonEdit();
             ((System.ComponentModel.ISupportInitialize)(this.dbGridSCN)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridSCNListing)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TxtK1No_input)).BeginInit();
@@ -102,7 +102,7 @@ namespace SolvoRio.SyriTia.Import
             ((System.ComponentModel.ISupportInitialize)(this.hdrETA.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hdrVessel.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hdrVoyage.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.LookUpAccountNo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LookUpSCN.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // SaveSCNButton
@@ -255,7 +255,7 @@ namespace SolvoRio.SyriTia.Import
             this.groupControl1.Controls.Add(this.hdrVoyage);
             this.groupControl1.Controls.Add(this.labelControl8);
             this.groupControl1.Controls.Add(this.btnFilter);
-            this.groupControl1.Controls.Add(this.LookUpAccountNo);
+            this.groupControl1.Controls.Add(this.LookUpSCN);
             this.groupControl1.Location = new System.Drawing.Point(12, 12);
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Size = new System.Drawing.Size(975, 104);
@@ -360,16 +360,16 @@ namespace SolvoRio.SyriTia.Import
             this.btnFilter.Text = "Filter";
             this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
             // 
-            // LookUpAccountNo
+            // LookUpSCN
             // 
-            this.LookUpAccountNo.Location = new System.Drawing.Point(86, 38);
-            this.LookUpAccountNo.Name = "LookUpAccountNo";
-            this.LookUpAccountNo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.LookUpSCN.Location = new System.Drawing.Point(86, 38);
+            this.LookUpSCN.Name = "LookUpSCN";
+            this.LookUpSCN.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)});
-            this.LookUpAccountNo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.LookUpAccountNo.Size = new System.Drawing.Size(129, 20);
-            this.LookUpAccountNo.TabIndex = 9;
-            this.LookUpAccountNo.Click += new System.EventHandler(this.LookUpAccountNo_Click);
+            this.LookUpSCN.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.LookUpSCN.Size = new System.Drawing.Size(129, 20);
+            this.LookUpSCN.TabIndex = 9;
+            this.LookUpSCN.Click += new System.EventHandler(this.LookUpSCN_Click);
             // 
             // UpdateK1RegNo_Form
             // 
@@ -395,7 +395,7 @@ namespace SolvoRio.SyriTia.Import
             ((System.ComponentModel.ISupportInitialize)(this.hdrETA.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.hdrVessel.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.hdrVoyage.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.LookUpAccountNo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.LookUpSCN.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -460,13 +460,13 @@ namespace SolvoRio.SyriTia.Import
             string SCN;
 
             dtForm = new DataTable("ImportItem");
-            if (LookUpAccountNo.EditValue == null)
+            if (LookUpSCN.EditValue == null)
             {
                 SCN = "";
             }
             else
             {
-                SCN = LookUpAccountNo.EditValue.ToString();
+                SCN = LookUpSCN.EditValue.ToString();
             }
 
             IQueryable<Import_BaseClass.ImportItem>
@@ -487,13 +487,13 @@ namespace SolvoRio.SyriTia.Import
             string SCN;
             DataTable dtForm = new DataTable();
 
-            if (LookUpAccountNo.EditValue == null)
+            if (LookUpSCN.EditValue == null)
             {
                 SCN = "";
             }
             else
             {
-                SCN = LookUpAccountNo.EditValue.ToString();
+                SCN = LookUpSCN.EditValue.ToString();
             }
             try
             {
@@ -533,7 +533,7 @@ namespace SolvoRio.SyriTia.Import
                         hdrETA.Text = frm.GetEta;
                         hdrETD.Text = frm.GetEtd;
                         hdrVoyage.Text = frm.GetVoyno;
-                        LookUpAccountNo.Text = frm.GetCode;
+                        LookUpSCN.Text = frm.GetCode;
                         break;
             }
         }
@@ -570,7 +570,7 @@ namespace SolvoRio.SyriTia.Import
             LoadListingSCNGrid();
         }
 
-        private void LookUpAccountNo_Click(object sender, EventArgs e)
+        private void LookUpSCN_Click(object sender, EventArgs e)
         {
             LookUpFrm(0);
         }
@@ -592,7 +592,7 @@ namespace SolvoRio.SyriTia.Import
             try
             {
                 GatePass_BaseClass.gatepass cont;
-                cont = Import_BaseClass.Import_ApplClass.FindUnique<GatePass_BaseClass.gatepass>(Field => Field.scn == this.LookUpAccountNo.EditValue.ToString()
+                cont = Import_BaseClass.Import_ApplClass.FindUnique<GatePass_BaseClass.gatepass>(Field => Field.scn == this.LookUpSCN.EditValue.ToString()
                 && Field.BookRefNo == dr["refno"].ToString()
                 && Field.containerno == dr["containerno"].ToString());
 
