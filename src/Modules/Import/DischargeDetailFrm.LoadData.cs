@@ -45,9 +45,8 @@ namespace SolvoRio.SyriTia.Import
             {
                 foreach (master_scn MyInner in MyMaster)
                 {
-                    string RefOpenDate, RefClosingDate;
-                    RefOpenDate = RA_DBColumn<DateTime>.FormatValue(MyInner.open_date, Default_Value.DateValue).ToString("dd/MM/yyyy hh:mm");
-                    RefClosingDate = RA_DBColumn<DateTime>.FormatValue(MyInner.closing_date, Default_Value.DateValue).ToString("dd/MM/yyyy hh:mm");
+                    string RefOpenDate = RA_DBColumn<DateTime>.FormatValue(MyInner.open_date, Default_Value.DateValue).ToString("dd/MM/yyyy hh:mm");
+                    string RefClosingDate = RA_DBColumn<DateTime>.FormatValue(MyInner.closing_date, Default_Value.DateValue).ToString("dd/MM/yyyy hh:mm");
                 }
             }
 

@@ -81,7 +81,7 @@ namespace SolvoRio.SyriTia.Import
             {
 
                 case "total_grossweight":
-                    Decimal m_qty = (Convert.ToDecimal(e.Value));
+                    Decimal m_qty = Convert.ToDecimal(e.Value);
                     e.DisplayText = Math.Round(m_qty, 4) + " TNE";
                     break;
 

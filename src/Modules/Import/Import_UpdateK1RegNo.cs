@@ -416,9 +416,8 @@ namespace SolvoRio.SyriTia.Import
             dt = new DataTable();
             TableDBAccess = new Library.DBLayer.DBMethods();
 
-            bool bValidate = true;
             string[] Tables = new string[] { "ImportItem"};
-            bValidate =  Library.DBLayer.Open_Connection.OpenSystem_DBConnection("SystemDB", ref TableDBAccess, Tables);
+            bool bValidate = Library.DBLayer.Open_Connection.OpenSystem_DBConnection("SystemDB", ref TableDBAccess, Tables);
             if (!bValidate)
             {
                 System.Windows.Forms.MessageBox.Show("Connection Error.", "Open DB");
@@ -456,10 +455,9 @@ namespace SolvoRio.SyriTia.Import
 
         public void LoadTableImportItem()
         {
-            DataTable dtForm;
+            DataTable dtForm = new DataTable("ImportItem");
             string SCN;
 
-            dtForm = new DataTable("ImportItem");
             if (LookUpSCN.EditValue == null)
             {
                 SCN = "";
@@ -543,9 +541,7 @@ namespace SolvoRio.SyriTia.Import
 
         private void SaveSCNButton_Click(object sender, EventArgs e)
         {
-            int nCount = 0;
-            
-            nCount = DBDataSet.Tables["ImportItem"].Rows.Count;
+            int nCount = DBDataSet.Tables["ImportItem"].Rows.Count;
 
             if (nCount > 0)
             {
@@ -591,8 +587,7 @@ namespace SolvoRio.SyriTia.Import
             bool bMatch = false;
             try
             {
-                GatePass_BaseClass.gatepass cont;
-                cont = Import_BaseClass.Import_ApplClass.FindUnique<GatePass_BaseClass.gatepass>(Field => Field.scn == this.LookUpSCN.EditValue.ToString()
+                GatePass_BaseClass.gatepass cont = Import_BaseClass.Import_ApplClass.FindUnique<GatePass_BaseClass.gatepass>(Field => Field.scn == this.LookUpSCN.EditValue.ToString()
                 && Field.BookRefNo == dr["refno"].ToString()
                 && Field.containerno == dr["containerno"].ToString());
 
