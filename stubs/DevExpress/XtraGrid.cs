@@ -155,13 +155,15 @@ namespace DevExpress.XtraGrid
             {
                 IList list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(source.QueryableSource.ElementType));
                 // Server mode fetches each row by its key: rows that share a key all show the first of them.
+                System.Reflection.PropertyInfo[] keyProperties = source.KeyExpression.Split(';').Select(name => source.QueryableSource.ElementType.GetProperty(name)).ToArray();
                 Dictionary<string, object> firstByKey = new Dictionary<string, object>();
                 foreach (object row in source.QueryableSource)
                 {
-                    string key = string.Join(";", source.KeyExpression.Split(';').Select(name => row.GetType().GetProperty(name).GetValue(row, null)));
-                    if (!firstByKey.ContainsKey(key))
-                        firstByKey[key] = row;
-                    list.Add(firstByKey[key]);
+                    string key = string.Join(";", keyProperties.Select(property => property.GetValue(row, null)));
+                    object first;
+                    if (!firstByKey.TryGetValue(key, out first))
+                        firstByKey[key] = first = row;
+                    list.Add(first);
                 }
                 rows = list;
             }
